@@ -75,10 +75,10 @@ namespace BRITEZA.DBY.AddIns.Tests
             float[] amounts = { item.Stdds, item.Sdds, item.Szds, item.Sxds, item.Bxds, item.Bzds, item.Bdds, item.Btdds };
             Color[] colors = { ZJFlow.scolors[3], ZJFlow.scolors[2], ZJFlow.scolors[1], ZJFlow.scolors[0],
                 ZJFlow.bcolors[0], ZJFlow.bcolors[1], ZJFlow.bcolors[2], ZJFlow.bcolors[3] };
-            double start = -90;
+            double start = -90, sum = amounts.Sum();
             for (int i = 0; i < amounts.Length; i++)
             {
-                double a = 360.0 * amounts[i] / amounts.Sum();
+                double a = 360.0 * amounts[i] / sum;
                 double mid = (start + a / 2) * Math.PI / 180;
                 start += a;
                 Color c = bmp.GetPixel((int)(120 + 80 * Math.Cos(mid)), (int)(119 + 80 * Math.Sin(mid)));
@@ -102,8 +102,10 @@ namespace BRITEZA.DBY.AddIns.Tests
                 runs.Reverse();
                 Assert.Equal(side.Item3.Select(c => c.ToArgb()), runs.Select(r => r.Item1.ToArgb()));
                 for (int i = 0; i < 4; i++)
-                    Assert.InRange(runs[i].Item3, 160 * side.Item2[i] / side.Item2.Sum() - 1.5,
-                        160 * side.Item2[i] / side.Item2.Sum() + 1.5);
+                {
+                    float height = 160 * side.Item2[i] / side.Item2.Sum();
+                    Assert.InRange(runs[i].Item3, height - 1.5, height + 1.5);
+                }
             }
         }
 
