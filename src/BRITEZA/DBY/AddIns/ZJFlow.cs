@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -28,17 +27,15 @@ namespace BRITEZA.DBY.AddIns
         /// </summary>
         public ZJFlowItem Item
         {
-            get { return item; }
+            get { return this.wordInfo1.Item; }
             set
             {
-                item = value;
                 this.wordInfo1.Item = value;
                 this.pieGragh1.Item = value;
                 this.zxGragh1.Item = value;
                 this.wordDetail1.Item = value;
             }
         }
-        private ZJFlowItem item;
         /// <summary>
         /// Handed on to WordInfo; set it before Item, whose setter repaints.
         /// </summary>
