@@ -70,7 +70,7 @@ namespace BRITEZA.DBY.AddIns.Tests
             ZJFlowItem item = Sample();
             Bitmap bmp = Draw<PieGragh>(Panel(61, item));
 
-            // 250 x 238 gives a square at X 6, Y 5 with side 228. Clockwise from the top: sells
+            // 250 x 238 gives a square at X 11, Y 5 with side 228. Clockwise from the top: sells
             // 特大 to 小单, then buys 小单 to 特大.
             float[] amounts = { item.Stdds, item.Sdds, item.Szds, item.Sxds, item.Bxds, item.Bzds, item.Bdds, item.Btdds };
             Color[] colors = { ZJFlow.scolors[3], ZJFlow.scolors[2], ZJFlow.scolors[1], ZJFlow.scolors[0],
@@ -81,9 +81,14 @@ namespace BRITEZA.DBY.AddIns.Tests
                 double a = 360.0 * amounts[i] / sum;
                 double mid = (start + a / 2) * Math.PI / 180;
                 start += a;
-                Color c = bmp.GetPixel((int)(120 + 80 * Math.Cos(mid)), (int)(119 + 80 * Math.Sin(mid)));
+                Color c = bmp.GetPixel((int)(125 + 80 * Math.Cos(mid)), (int)(119 + 80 * Math.Sin(mid)));
                 Assert.Equal(colors[i].ToArgb(), c.ToArgb());
             }
+
+            // Before any trade every amount is zero: no slice has a share, so none is drawn.
+            bmp = Draw<PieGragh>(Panel(61, new ZJFlowItem()));
+            for (int x = 0; x < bmp.Width; x++)
+                Assert.Empty(Runs(bmp, x));
         }
 
         [Fact]

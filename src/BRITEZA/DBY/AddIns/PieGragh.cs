@@ -16,7 +16,8 @@ namespace BRITEZA.DBY.AddIns
         }
         /// <summary>
         /// One pie for buys and sells together. Each slice's angle is its share of the combined
-        /// sum, so the slices fill the full 360 degrees.
+        /// sum, so the slices fill the full 360 degrees. With no amounts at all no slice is
+        /// drawn.
         /// </summary>
         private void DrawPie(Graphics g)
         {
@@ -29,6 +30,8 @@ namespace BRITEZA.DBY.AddIns
             totaldds = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
 
             basedds = item.Stdds + item.Sdds + item.Szds + item.Sxds;
+            if (totaldds + basedds == 0)
+                return;
 
             float a = 0;
             // -90 starts at the top and angles run clockwise. Sell slices go from 特大 to 小单, then
@@ -69,14 +72,14 @@ namespace BRITEZA.DBY.AddIns
             g.FillPie(new SolidBrush(ZJFlow.bcolors[3]), pierect, beg, a);
         }
         /// <summary>
-        /// Largest centred square inside a 5 px margin. A 250 x 238 control gives X 6, Y 5 and side
-        /// 228.
+        /// Largest centred square inside a 5 px margin. A 250 x 238 control gives X 11, Y 5 and
+        /// side 228.
         /// </summary>
         private void RestRect()
         {
             if (this.Width > this.Height)
             {
-                pierect.X = (this.Width - this.Height) / 2;
+                pierect.X = (this.Width - this.Height) / 2 + 5;
                 pierect.Y = 5;
                 pierect.Width = this.Height - 10;
                 pierect.Height = this.Height - 10;
@@ -84,7 +87,7 @@ namespace BRITEZA.DBY.AddIns
             else
             {
                 pierect.X = 5;
-                pierect.Y = (this.Height - this.Width) / 2;
+                pierect.Y = (this.Height - this.Width) / 2 + 5;
                 pierect.Width = this.Width - 10;
                 pierect.Height = this.Width - 10;
             }
@@ -95,7 +98,7 @@ namespace BRITEZA.DBY.AddIns
         {
             base.OnPaint(e);
             DrawPie(e.Graphics);
-            e.Graphics.DrawLine(new Pen(Color.Maroon), new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
+            e.Graphics.DrawLine(Pens.Maroon, new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
         }
         protected override void OnResize(EventArgs e)
         {

@@ -17,11 +17,11 @@ namespace BRITEZA.DBY.AddIns
         /// </summary>
         private void DrawLine(Graphics g)
         {
-            g.DrawRectangle(new Pen(Color.Maroon), this.ClientRectangle);
-            g.DrawRectangle(new Pen(Color.Maroon), new Rectangle(0, 0, 20, this.Height));
-            g.DrawRectangle(new Pen(Color.Maroon), new Rectangle(20, 0, this.Width - 20,this.Height/2));
-            g.DrawRectangle(new Pen(Color.Maroon), new Rectangle(20, this.Height / 2, this.Width - 20, this.Height / 2));
-            g.DrawRectangle(new Pen(Color.Maroon), new Rectangle(0, this.Height/2, 20, this.Height / 2));
+            g.DrawRectangle(Pens.Maroon, this.ClientRectangle);
+            g.DrawRectangle(Pens.Maroon, new Rectangle(0, 0, 20, this.Height));
+            g.DrawRectangle(Pens.Maroon, new Rectangle(20, 0, this.Width - 20,this.Height/2));
+            g.DrawRectangle(Pens.Maroon, new Rectangle(20, this.Height / 2, this.Width - 20, this.Height / 2));
+            g.DrawRectangle(Pens.Maroon, new Rectangle(0, this.Height/2, 20, this.Height / 2));
         }
         private void DrawText(Graphics g)
         {

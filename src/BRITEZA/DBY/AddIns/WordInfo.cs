@@ -71,7 +71,7 @@ namespace BRITEZA.DBY.AddIns
         {
             base.OnPaint(e);
             DrawText(e.Graphics);
-            e.Graphics.DrawLine(new Pen(Color.Maroon), new Point(0, this.Height-1), new Point(this.Width, this.Height - 1));
+            e.Graphics.DrawLine(Pens.Maroon, new Point(0, this.Height-1), new Point(this.Width, this.Height - 1));
         }
         protected override void OnResize(EventArgs e)
         {

@@ -30,7 +30,7 @@ namespace BRITEZA.DBY.AddIns
            GraphicsPath gp = new GraphicsPath();
            g.SmoothingMode = SmoothingMode.AntiAlias;
            gp.AddRectangle(r);
-           g.FillPath(new SolidBrush(Color.Violet), gp);
+           g.FillPath(Brushes.Violet, gp);
            FillCylinderShadow(g, gp, 0.5f, 
                BeginColor,
                EndColor);
@@ -144,12 +144,12 @@ namespace BRITEZA.DBY.AddIns
             // Both labels are centred using the width of 买入; the two labels have the same number
             // of characters.
             SizeF sz = g.MeasureString("买入", this.Font);
-            g.DrawString("买入", this.Font, new SolidBrush(Color.White), new PointF((float)brect.X+(float)(brect.Width-sz.Width)/2,
+            g.DrawString("买入", this.Font, Brushes.White, new PointF((float)brect.X+(float)(brect.Width-sz.Width)/2,
                 (float)(brect.Bottom+5)));
-            g.DrawString("卖出", this.Font, new SolidBrush(Color.White), new PointF((float)srect.X + (float)(srect.Width - sz.Width) / 2,
+            g.DrawString("卖出", this.Font, Brushes.White, new PointF((float)srect.X + (float)(srect.Width - sz.Width) / 2,
                (float)(srect.Bottom + 5)));
 
-            g.DrawLine(new Pen(Color.Maroon), 
+            g.DrawLine(Pens.Maroon, 
             new Point(0,this.Height-1),new Point(this.Width,this.Height-1));
         }
         /// <summary>
