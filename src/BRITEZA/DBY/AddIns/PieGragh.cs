@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 
 namespace BRITEZA.DBY.AddIns
 {
@@ -12,7 +11,7 @@ namespace BRITEZA.DBY.AddIns
             InitializeComponent();
             this.DoubleBuffered = true;
 
-            RestRect();
+            ResetRect();
         }
         /// <summary>
         /// One pie for buys and sells together. Each slice's angle is its share of the combined
@@ -75,7 +74,7 @@ namespace BRITEZA.DBY.AddIns
         /// Largest centred square inside a 5 px margin. A 250 x 238 control gives X 11, Y 5 and
         /// side 228.
         /// </summary>
-        private void RestRect()
+        private void ResetRect()
         {
             if (this.Width > this.Height)
             {
@@ -104,7 +103,7 @@ namespace BRITEZA.DBY.AddIns
         {
             base.OnResize(e);
             // The square must be recomputed before the repaint that uses it.
-            RestRect();
+            ResetRect();
             this.Invalidate();
         }
         /// <summary>
