@@ -23,13 +23,13 @@ namespace BRITEZA.DBY.AddIns
             if (item == null)
                 return;
 
-            float totaldds = 0;
-            float basedds = 0;
+            float buydds = 0;
+            float selldds = 0;
             
-            totaldds = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
+            buydds = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
 
-            basedds = item.Stdds + item.Sdds + item.Szds + item.Sxds;
-            if (totaldds + basedds == 0)
+            selldds = item.Stdds + item.Sdds + item.Szds + item.Sxds;
+            if (buydds + selldds == 0)
                 return;
 
             float a = 0;
@@ -39,35 +39,35 @@ namespace BRITEZA.DBY.AddIns
             float beg = -90;
 
             // For example 50 out of a combined 400 gives 45 degrees.
-            a = 360 * item.Stdds / (totaldds + basedds);
+            a = 360 * item.Stdds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.scolors[3]), pierect, beg, a);
 
             beg += a;
-            a = 360 * item.Sdds / (totaldds + basedds);
+            a = 360 * item.Sdds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.scolors[2]), pierect, beg, a); 
             
             beg += a;
-            a = 360 * item.Szds / (totaldds + basedds);
+            a = 360 * item.Szds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.scolors[1]), pierect, beg, a);
 
             beg += a;
-            a = 360 * item.Sxds / (totaldds + basedds);
+            a = 360 * item.Sxds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.scolors[0]), pierect, beg, a);
 
             beg += a;
-            a = 360 * item.Bxds / (totaldds + basedds);
+            a = 360 * item.Bxds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.bcolors[0]), pierect, beg, a);
 
             beg += a;
-            a = 360 * item.Bzds / (totaldds + basedds);
+            a = 360 * item.Bzds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.bcolors[1]), pierect, beg, a);
 
             beg += a;
-            a = 360 * item.Bdds / (totaldds + basedds);
+            a = 360 * item.Bdds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.bcolors[2]), pierect, beg, a);
 
             beg += a;
-            a = 360 * item.Btdds / (totaldds + basedds);
+            a = 360 * item.Btdds / (buydds + selldds);
             g.FillPie(new SolidBrush(ZJFlow.bcolors[3]), pierect, beg, a);
         }
         /// <summary>

@@ -28,15 +28,15 @@ namespace BRITEZA.DBY.AddIns
             if (item == null)
                 return;
 
-            float total = 0;
-            float base_ = 0;
+            float buydds = 0;
+            float selldds = 0;
             float percent = 0;
 
             // Buy rows divide by the buy sum and sell rows by the sell sum, so each half adds to
             // 100%. A zero sum does not throw; those rows show NaN or infinity.
-            total = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
+            buydds = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
 
-            base_ = item.Stdds +item.Sdds +item.Szds + item.Sxds;
+            selldds = item.Stdds +item.Sdds +item.Szds + item.Sxds;
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Far;
 
@@ -53,7 +53,7 @@ namespace BRITEZA.DBY.AddIns
             // 5, 22, 39 and 56.
             SizeF size = g.MeasureString("买", this.Font);
 
-            percent = 100 * item.Btdds / total;
+            percent = 100 * item.Btdds / buydds;
             // Each row has a colour swatch at x 22, the label just after it, the amount
             // right-aligned 120 px past the label start, and the percent right-aligned 5 px from
             // the right edge. Colour index 3 is 特大 down to 0 for 小单, the same mapping PieGragh
@@ -66,7 +66,7 @@ namespace BRITEZA.DBY.AddIns
             g.DrawString(percent.ToString("0.00")+"%", this.Font, new SolidBrush(Color.White),
                new PointF(this.Width-5, 5),format);
             
-            percent = 100 * item.Bdds / total;
+            percent = 100 * item.Bdds / buydds;
             g.FillRectangle(new SolidBrush(ZJFlow.bcolors[2]),
                 new RectangleF(22, size.Height + 5 + 5, size.Width - 2, size.Height - 2));
             g.DrawString("大单", this.Font, new SolidBrush(Color.White),
@@ -76,7 +76,7 @@ namespace BRITEZA.DBY.AddIns
             g.DrawString(percent.ToString("0.00") + "%", this.Font, new SolidBrush(Color.White),
               new PointF(this.Width - 5, size.Height + 5 + 5), format);
 
-            percent = 100 * item.Bzds / total;
+            percent = 100 * item.Bzds / buydds;
             g.FillRectangle(new SolidBrush(ZJFlow.bcolors[1]),
                 new RectangleF(22, 2 * size.Height + 5 + 10, size.Width - 2, size.Height - 2));
             g.DrawString("中单", this.Font, new SolidBrush(Color.White),
@@ -86,7 +86,7 @@ namespace BRITEZA.DBY.AddIns
             g.DrawString(percent.ToString("0.00") + "%", this.Font, new SolidBrush(Color.White),
                new PointF(this.Width - 5, 2 * size.Height + 5 + 10), format);
 
-            percent = 100 * item.Bxds / total;
+            percent = 100 * item.Bxds / buydds;
             g.FillRectangle(new SolidBrush(ZJFlow.bcolors[0]),
                 new RectangleF(22, 3 * size.Height + 5 + 15, size.Width - 2, size.Height - 2));
             g.DrawString("小单", this.Font, new SolidBrush(Color.White),
@@ -98,7 +98,7 @@ namespace BRITEZA.DBY.AddIns
 
 
             // Sell rows repeat the buy layout, shifted down by Height/2.
-            percent = 100 * item.Stdds / base_;
+            percent = 100 * item.Stdds / selldds;
             g.FillRectangle(new SolidBrush(ZJFlow.scolors[3]),
                 new RectangleF(22, this.Height / 2 + 5, size.Width - 2, size.Height - 2));
             g.DrawString("特大", this.Font, new SolidBrush(Color.White),
@@ -108,7 +108,7 @@ namespace BRITEZA.DBY.AddIns
             g.DrawString(percent.ToString("0.00") + "%", this.Font, new SolidBrush(Color.White),
                new PointF(this.Width - 5, this.Height / 2 + 5), format);
 
-            percent = 100 * item.Sdds / base_;
+            percent = 100 * item.Sdds / selldds;
             g.FillRectangle(new SolidBrush(ZJFlow.scolors[2]),
                 new RectangleF(22, this.Height / 2 + size.Height + 5 + 5, size.Width - 2, size.Height - 2));
             g.DrawString("大单", this.Font, new SolidBrush(Color.White),
@@ -118,7 +118,7 @@ namespace BRITEZA.DBY.AddIns
             g.DrawString(percent.ToString("0.00") + "%", this.Font, new SolidBrush(Color.White),
               new PointF(this.Width - 5, this.Height / 2 + size.Height + 5 + 5), format);
 
-            percent = 100 * item.Szds / base_;
+            percent = 100 * item.Szds / selldds;
             g.FillRectangle(new SolidBrush(ZJFlow.scolors[1]),
                 new RectangleF(22, this.Height / 2 + 2 * size.Height + 5 + 10, size.Width - 2, size.Height - 2));
             g.DrawString("中单", this.Font, new SolidBrush(Color.White),
@@ -128,7 +128,7 @@ namespace BRITEZA.DBY.AddIns
             g.DrawString(percent.ToString("0.00") + "%", this.Font, new SolidBrush(Color.White),
                new PointF(this.Width - 5, this.Height / 2 + 2 * size.Height + 5 + 10), format);
 
-            percent = 100 * item.Sxds / base_;
+            percent = 100 * item.Sxds / selldds;
             g.FillRectangle(new SolidBrush(ZJFlow.scolors[0]),
                 new RectangleF(22, this.Height / 2 + 3 * size.Height + 5 + 15, size.Width - 2, size.Height - 2));
             g.DrawString("小单", this.Font, new SolidBrush(Color.White),

@@ -21,7 +21,7 @@ namespace BRITEZA.DBY.AddIns
             // Buy sum as a percentage of sell sum, e.g. buys 300 and sells 200 give 150.00. Float
             // division does not throw: a zero sell sum gives infinity, which the cap below turns
             // into 1000, and both sums zero give NaN, which passes the cap unchanged.
-            float total = 100f*(item.Btdds + item.Bdds + item.Bzds + item.Bxds)
+            float ratio = 100f*(item.Btdds + item.Bdds + item.Bzds + item.Bxds)
                 / (item.Stdds + item.Sdds + item.Szds + item.Sxds);
             float amount = 0;
 
@@ -62,10 +62,10 @@ namespace BRITEZA.DBY.AddIns
             }
 
             g.DrawString("资金买入卖出比例", this.Font, new SolidBrush(Color.White), new PointF(0, 12 * lw));
-            if (total > 1000)
-                total = 1000;
+            if (ratio > 1000)
+                ratio = 1000;
 
-            g.DrawString(total.ToString("0.00") + "%", this.Font, new SolidBrush(Color.White), new PointF(this.Width-5, 14 * lw),format);
+            g.DrawString(ratio.ToString("0.00") + "%", this.Font, new SolidBrush(Color.White), new PointF(this.Width-5, 14 * lw),format);
         }
         protected override void OnPaint(PaintEventArgs e)
         {

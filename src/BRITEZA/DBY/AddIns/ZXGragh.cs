@@ -68,17 +68,17 @@ namespace BRITEZA.DBY.AddIns
             if (item == null)
                 return;
 
-            float totaldds = 0;
-            float basedds = 0;
+            float buydds = 0;
+            float selldds = 0;
 
-            totaldds = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
+            buydds = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
 
-            basedds = item.Stdds + item.Sdds + item.Szds + item.Sxds;
+            selldds = item.Stdds + item.Sdds + item.Szds + item.Sxds;
 
             int h = 0;
             int hcp = 0;
 
-                 h = (int)(brect.Height * item.Bxds / totaldds) ;
+                 h = (int)(brect.Height * item.Bxds / buydds) ;
                  // Truncation can leave the stack a few pixels short. The minimum of 1 keeps a
                  // zero amount visible as a 1 px band, and it can push the stack past the top by
                  // up to 4 px.
@@ -86,7 +86,7 @@ namespace BRITEZA.DBY.AddIns
                  DrawVertPipe(g, (float)brect.X, (float)brect.Bottom, (float)brect.Width,
                      h, Color.FromArgb(40, 0, 0), Color.FromArgb(170, 21, 1));
 
-                 hcp = (int)(brect.Height * item.Bzds / totaldds);
+                 hcp = (int)(brect.Height * item.Bzds / buydds);
                  hcp = Math.Max(1, hcp);
                  // h holds the stack height so far, so each band starts where the previous one
                  // ended.
@@ -94,13 +94,13 @@ namespace BRITEZA.DBY.AddIns
                      Color.FromArgb(74, 0, 1), Color.FromArgb(135, 29, 0));
 
                  h += hcp;
-                 hcp = (int)(brect.Height * item.Bdds / totaldds);
+                 hcp = (int)(brect.Height * item.Bdds / buydds);
                  hcp = Math.Max(1, hcp);
                  DrawVertPipe(g, (float)brect.X, (float)brect.Bottom - h, (float)brect.Width, hcp,
                      Color.FromArgb(132, 12, 0), Color.FromArgb(239, 30, 0));
 
                   h += hcp;
-                 hcp = (int)(brect.Height * item.Btdds / totaldds);
+                 hcp = (int)(brect.Height * item.Btdds / buydds);
                  hcp = Math.Max(1, hcp);
                  DrawVertPipe(g, (float)brect.X, (float)brect.Bottom - h, (float)brect.Width, hcp,
                      Color.FromArgb(156, 0, 0), Color.FromArgb(255, 100, 78));
@@ -108,24 +108,24 @@ namespace BRITEZA.DBY.AddIns
                 h += hcp;
 
                  // The sell column restarts its own stack from the bottom of srect.
-                 h = (int)(srect.Height * item.Sxds / (basedds));
+                 h = (int)(srect.Height * item.Sxds / selldds);
                  h = Math.Max(1, h);
                  DrawVertPipe(g, (float)srect.X, (float)srect.Bottom, (float)srect.Width,
                      h, Color.FromArgb(0, 58, 62), Color.FromArgb(0, 123, 125));
 
-                 hcp = (int)(srect.Height * item.Szds / (basedds));
+                 hcp = (int)(srect.Height * item.Szds / selldds);
                  hcp = Math.Max(1, hcp);
                  DrawVertPipe(g, (float)srect.X, (float)srect.Bottom - h, (float)srect.Width, hcp,
                      Color.FromArgb(0, 72, 84), Color.FromArgb(0, 176, 176));
 
                  h += hcp;
-                 hcp = (int)(srect.Height * item.Sdds / (basedds));
+                 hcp = (int)(srect.Height * item.Sdds / selldds);
                  hcp = Math.Max(1, hcp);
                  DrawVertPipe(g, (float)srect.X, (float)srect.Bottom - h, (float)srect.Width, hcp,
                      Color.FromArgb(0, 105, 124), Color.FromArgb(0, 215, 218));
 
                   h += hcp;
-                 hcp = (int)(srect.Height * item.Stdds / (basedds));
+                 hcp = (int)(srect.Height * item.Stdds / selldds);
                  hcp = Math.Max(1, hcp);
                  DrawVertPipe(g, (float)srect.X, (float)srect.Bottom - h, (float)srect.Width, hcp,
                      Color.FromArgb(60, 99, 106), Color.FromArgb(9, 248, 251));
