@@ -83,26 +83,26 @@ namespace BRITEZA.DBY.AddIns
                  // zero amount visible as a 1 px band, and it can push the stack past the top by
                  // up to 4 px.
                  h = Math.Max(1, h);
-                 DrawVertPipe(g, (float)brect.X, (float)brect.Bottom, (float)brect.Width,
+                 DrawVertPipe(g, brect.X, brect.Bottom, brect.Width,
                      h, Color.FromArgb(40, 0, 0), Color.FromArgb(170, 21, 1));
 
                  hcp = (int)(brect.Height * item.Bzds / buydds);
                  hcp = Math.Max(1, hcp);
                  // h holds the stack height so far, so each band starts where the previous one
                  // ended.
-                 DrawVertPipe(g, (float)brect.X, (float)brect.Bottom - h, (float)brect.Width, hcp,
+                 DrawVertPipe(g, brect.X, brect.Bottom - h, brect.Width, hcp,
                      Color.FromArgb(74, 0, 1), Color.FromArgb(135, 29, 0));
 
                  h += hcp;
                  hcp = (int)(brect.Height * item.Bdds / buydds);
                  hcp = Math.Max(1, hcp);
-                 DrawVertPipe(g, (float)brect.X, (float)brect.Bottom - h, (float)brect.Width, hcp,
+                 DrawVertPipe(g, brect.X, brect.Bottom - h, brect.Width, hcp,
                      Color.FromArgb(132, 12, 0), Color.FromArgb(239, 30, 0));
 
                   h += hcp;
                  hcp = (int)(brect.Height * item.Btdds / buydds);
                  hcp = Math.Max(1, hcp);
-                 DrawVertPipe(g, (float)brect.X, (float)brect.Bottom - h, (float)brect.Width, hcp,
+                 DrawVertPipe(g, brect.X, brect.Bottom - h, brect.Width, hcp,
                      Color.FromArgb(156, 0, 0), Color.FromArgb(255, 100, 78));
 
                 h += hcp;
@@ -110,24 +110,24 @@ namespace BRITEZA.DBY.AddIns
                  // The sell column restarts its own stack from the bottom of srect.
                  h = (int)(srect.Height * item.Sxds / selldds);
                  h = Math.Max(1, h);
-                 DrawVertPipe(g, (float)srect.X, (float)srect.Bottom, (float)srect.Width,
+                 DrawVertPipe(g, srect.X, srect.Bottom, srect.Width,
                      h, Color.FromArgb(0, 58, 62), Color.FromArgb(0, 123, 125));
 
                  hcp = (int)(srect.Height * item.Szds / selldds);
                  hcp = Math.Max(1, hcp);
-                 DrawVertPipe(g, (float)srect.X, (float)srect.Bottom - h, (float)srect.Width, hcp,
+                 DrawVertPipe(g, srect.X, srect.Bottom - h, srect.Width, hcp,
                      Color.FromArgb(0, 72, 84), Color.FromArgb(0, 176, 176));
 
                  h += hcp;
                  hcp = (int)(srect.Height * item.Sdds / selldds);
                  hcp = Math.Max(1, hcp);
-                 DrawVertPipe(g, (float)srect.X, (float)srect.Bottom - h, (float)srect.Width, hcp,
+                 DrawVertPipe(g, srect.X, srect.Bottom - h, srect.Width, hcp,
                      Color.FromArgb(0, 105, 124), Color.FromArgb(0, 215, 218));
 
                   h += hcp;
                  hcp = (int)(srect.Height * item.Stdds / selldds);
                  hcp = Math.Max(1, hcp);
-                 DrawVertPipe(g, (float)srect.X, (float)srect.Bottom - h, (float)srect.Width, hcp,
+                 DrawVertPipe(g, srect.X, srect.Bottom - h, srect.Width, hcp,
                      Color.FromArgb(60, 99, 106), Color.FromArgb(9, 248, 251));
 
 
@@ -144,10 +144,10 @@ namespace BRITEZA.DBY.AddIns
             // Both labels are centred using the width of 买入; the two labels have the same number
             // of characters.
             SizeF sz = g.MeasureString("买入", this.Font);
-            g.DrawString("买入", this.Font, Brushes.White, new PointF((float)brect.X+(float)(brect.Width-sz.Width)/2,
-                (float)(brect.Bottom+5)));
-            g.DrawString("卖出", this.Font, Brushes.White, new PointF((float)srect.X + (float)(srect.Width - sz.Width) / 2,
-               (float)(srect.Bottom + 5)));
+            g.DrawString("买入", this.Font, Brushes.White, new PointF(brect.X+(brect.Width-sz.Width)/2,
+                brect.Bottom+5));
+            g.DrawString("卖出", this.Font, Brushes.White, new PointF(srect.X + (srect.Width - sz.Width) / 2,
+               srect.Bottom + 5));
 
             g.DrawLine(Pens.Maroon, 
             new Point(0,this.Height-1),new Point(this.Width,this.Height-1));
