@@ -22,11 +22,7 @@ namespace BRITEZA.DBY.AddIns
         {
             GraphicsContainer cont = g.BeginContainer();
 
-            //写成两行代码看得清楚些
-           float left = x;
-           float top = y ;
-
-           RectangleF r = new RectangleF(left, top - h, w, h);
+           RectangleF r = new RectangleF(x, y - h, w, h);
            GraphicsPath gp = new GraphicsPath();
            g.SmoothingMode = SmoothingMode.AntiAlias;
            gp.AddRectangle(r);
